@@ -8,7 +8,6 @@ using System.Web.UI.WebControls.WebParts;
 using DRAVATRO.Bean.HeThong;
 using DRAVATRO.Library.Common;
 using DRAVATRO.Library.DB;
-using DRAVATRO.Model.DanhMuc;
 using DRAVATRO.Model.HeThong;
 
 public partial class ChangePass : System.Web.UI.Page
