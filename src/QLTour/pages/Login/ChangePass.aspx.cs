@@ -10,7 +10,7 @@ using DRAVATRO.Library.Common;
 using DRAVATRO.Library.DB;
 using DRAVATRO.Model.HeThong;
 
-public partial class ChangePass : System.Web.UI.Page
+public partial class ChangePass : BasePage
 {
     protected void btnReset_Click(object sender, EventArgs e)
     {
@@ -41,10 +41,11 @@ public partial class ChangePass : System.Web.UI.Page
         }
         catch
         {
+            lblMessage.Text = "Đổi mật khẩu không thành công!";
         }
     }
 
-    protected void Page_Load(object sender, EventArgs e)
+    protected override void PageLoad(object sender, EventArgs e)
     {
         UserInforBean userInfo = (UserInforBean)Session["USER_INFOR"];
         txtUserName.Text = userInfo.UserName;

@@ -24,7 +24,7 @@ public partial class Login : System.Web.UI.Page
 
     protected void btnLogIn_Click(object sender, EventArgs e)
     {
-        string strUserName = txtUserName.Text.Trim().Replace("or", "").Replace("--", "").Replace("'", "");
+        string strUserName = txtUserName.Text.Trim();
 
         if (strUserName.ToUpper().Equals("ADMIN"))
         {
