@@ -22,8 +22,6 @@ namespace DRAVATRO.Bean.HeThong
         public bool SupperUser;
         public ArrayList UserRights;
 
-        public UserInforBean() { }
-
         public UserInforBean(int userID, string userName, int nhanVienID, string maNhanVien, string tenNhanVien,
             string maPhongBan, string tenPhongBan, string maChucVu, string tenChucVu, int loaiNhanVien)
         {
@@ -81,8 +79,6 @@ namespace DRAVATRO.Library.DB
 
 namespace DRAVATRO.Model.HeThong
 {
-    public class ThamSoChungModel { }
-
     public class TaiKhoanModel
     {
         public UserInforBean LoadUserInfo(string userName, string password)

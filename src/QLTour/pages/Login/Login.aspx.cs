@@ -28,13 +28,11 @@ public partial class Login : System.Web.UI.Page
 
         if (strUserName.ToUpper().Equals("ADMIN"))
         {
-            ThamSoChungModel tsModel = new ThamSoChungModel();
             ThamSoChungBean tsBean = new ThamSoChungBean();
             tsBean.UsedAdmin = true;
             if (tsBean != null && tsBean.UsedAdmin)
             {
-                UserInforBean userInfoAdmin = new UserInforBean();
-                userInfoAdmin = new UserInforBean(0, "Admin", 0, "MNV", "Quản trị", "MPB", "SAMPLETRAVEL", "MCV", "TCV", (int)LoaiNhanVienEnum.CHUCVU);
+                UserInforBean userInfoAdmin = new UserInforBean(0, "Admin", 0, "MNV", "Quản trị", "MPB", "SAMPLETRAVEL", "MCV", "TCV", (int)LoaiNhanVienEnum.CHUCVU);
                 userInfoAdmin.SupperUser = true;
                 userInfoAdmin.UserRights = new ArrayList();
 
