@@ -30,7 +30,7 @@ public partial class ChangePass : BasePage
             return;
         }
 
-        _password = DRAVATRO.Library.Common.CryptorEngine.Encrypt(_password, true);
+        _password = CryptorEngine.Encrypt(_password, true);
         try
         {
             UserInforBean userInfo = (UserInforBean)Session["USER_INFOR"];

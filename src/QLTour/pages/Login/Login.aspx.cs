@@ -42,7 +42,7 @@ public partial class Login : System.Web.UI.Page
             }
         }
         string _password = txtPassword.Text.Trim();
-        _password = DRAVATRO.Library.Common.CryptorEngine.Encrypt(_password, true);
+        _password = CryptorEngine.Encrypt(_password, true);
 
         TaiKhoanModel tkModel = new TaiKhoanModel();
         UserInforBean userInfor = tkModel.LoadUserInfo(strUserName, _password);
@@ -64,7 +64,7 @@ public partial class Login : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        strUrl = System.Configuration.ConfigurationManager.AppSettings["Url"];
+        strUrl = ConfigurationManager.AppSettings["Url"];
         txtUserName.Focus();
         if (!IsPostBack)
         {
